@@ -15,11 +15,7 @@ public class AttackArea : MonoBehaviour {
 	
 	}
 
-	/// <summary>
-	/// Unity invokes trigger callbacks by exact name, so this method is called only if something
-	/// calls it directly.
-	/// </summary>
-	void OnTriggetEnter(Collider col)
+	void OnTriggerEnter(Collider col)
 	{
 		if (col.gameObject.tag == "Enemy") {
 			Debug.Log ("**");

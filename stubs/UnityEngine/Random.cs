@@ -1,0 +1,19 @@
+// Stand-in for the Unity engine's Random.
+namespace UnityEngine
+{
+	public static class Random
+	{
+		static readonly System.Random random = new System.Random ();
+
+		// max is left out.
+		public static int Range (int min, int max)
+		{
+			return random.Next (min, max);
+		}
+
+		public static float Range (float min, float max)
+		{
+			return min + (float) random.NextDouble () * (max - min);
+		}
+	}
+}
