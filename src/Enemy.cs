@@ -159,6 +159,7 @@ public class Enemy : MonoBehaviour {
 
 	public void Death()
 	{
+		isAlive = false;
 		healthImage.enabled = false;
 		GetComponent<Animator> ().enabled = true;
 		GetComponent<Animator> ().SetTrigger ("death");
@@ -190,7 +191,7 @@ public class Enemy : MonoBehaviour {
 
 	void OnTriggerEnter(Collider col)
 	{
-		if (col.gameObject.tag == "Player_attack") 
+		if (col.gameObject.tag == "Player_attack" && isAlive) 
 		{
 			Debug.Log("DAMAGE111");
 			if (Player.isAttack)

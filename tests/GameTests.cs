@@ -109,7 +109,11 @@ public class GameTests : SceneTest
 	[Fact]
 	public void AKilledEnemyPaysCoinsByDistanceIsCountedAndGoesAfterAWhile ()
 	{
-		Save (stats => stats.playerSkills[0].attackSkill = 20);
+		Save (stats =>
+		{
+			stats.playerSkills[0].attackSkill = 20;
+			stats.playerSkills[0].starSkill = 5;
+		});
 		Program.Open ("Game");
 		Program.Run ("wait 1");
 		GameManager manager = Object.FindObjectOfType<GameManager> ();
@@ -120,6 +124,10 @@ public class GameTests : SceneTest
 		Assert.Equal (1 + 2, FileManager.GetStatsFromFile ().score);
 		Assert.Equal (1, manager.deathEnemies);
 		Program.Run ("wait 0.3");
+		// A dying enemy hit again is not paid or counted twice.
+		Program.Run ("key Space");
+		Assert.Equal (1 + 2, FileManager.GetStatsFromFile ().score);
+		Assert.Equal (1, manager.deathEnemies);
 		Assert.Contains (enemies[0].gameObject, Engine.objects);
 		Program.Run ("wait 0.2");
 		Assert.DoesNotContain (enemies[0].gameObject, Engine.objects);
