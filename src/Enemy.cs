@@ -169,8 +169,8 @@ public class Enemy : MonoBehaviour {
 		Player.isFullAttack = false;
 		// Coin count is round(distance/20)*2+2, so distance 50 gives round(2.5)=2, then 2*2+2=6;
 		// Convert rounds half to even.
-		int rand = System.Convert.ToInt32 (gameManager.distance / 20f) * 2 + 2;
-		for (int i = 0;i < rand;i++)
+		int coinsCount = System.Convert.ToInt32 (gameManager.distance / 20f) * 2 + 2;
+		for (int i = 0;i < coinsCount;i++)
 		{
 			coinsObject = Instantiate (coins, new Vector3(transform.position.x + Random.Range(-0.2f,0.2f),transform.position.y,
 			                                              transform.position.z + Random.Range(0.2f,0.5f)), coins.transform.rotation) as GameObject;
@@ -178,7 +178,7 @@ public class Enemy : MonoBehaviour {
 			// credited below.
 			Destroy (coinsObject, 1f);
 		}
-		gameManager.AddCoins (rand);
+		gameManager.AddCoins (coinsCount);
 		StartCoroutine (WaitAndDeath ());
 	}
 
