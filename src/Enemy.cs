@@ -98,7 +98,7 @@ public class Enemy : MonoBehaviour {
 	public void InitHealthImage()
 	{
 		// The fill ratio can go negative once health drops below zero.
-		healthImage.fillAmount = (float)health / (float)fullHealth;
+		healthImage.fillAmount = (float)health / fullHealth;
 	}
 
 	private void CheckPlayer()
